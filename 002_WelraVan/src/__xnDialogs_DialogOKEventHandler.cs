@@ -1,0 +1,11 @@
+namespace WelraVan
+{
+    using System.Runtime.InteropServices;
+    using System.Security.Permissions;
+
+    /// <summary>
+    /// Handler for OK; a handler can veto by setting bCancel.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void __xnDialogs_DialogOKEventHandler([In, Out] ref bool bCancel);
+}

@@ -1,0 +1,11 @@
+namespace WelraVan
+{
+    using System.Runtime.InteropServices;
+    using System.Security.Permissions;
+
+    /// <summary>
+    /// Handler for WM_COMMAND; changes to wParam and lParam go back to the caller.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void __xnDialogs_WMCommandEventHandler([In] int hDlg, [In, Out] ref int wParam, [In, Out] ref int lParam);
+}
