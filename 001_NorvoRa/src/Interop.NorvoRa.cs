@@ -152,6 +152,18 @@ namespace NorvoRa
             }
         }
 
+        event NorvoRa.__xnErrors_OnErrorEventHandler NorvoRa.__xnErrors_Event.OnError
+        {
+            add
+            {
+                this.add_OnError(value);
+            }
+            remove
+            {
+                this.remove_OnError(value);
+            }
+        }
+
         /// <summary>
         /// The sender has to implement IConnectionPointContainer; otherwise the cast throws here,
         /// when the provider is created.
@@ -162,8 +174,40 @@ namespace NorvoRa
         }
 
         /// <summary>
-        /// Finalize here is the COM method declared on _xnErrors, not the .NET finalizer; the
-        /// provider still has to expose it for this call to compile.
+        /// The provider's cleanup: under the same lock as add and remove, every helper is
+        /// unadvised, then the connection point is released and cleared with the helper list. No
+        /// exception leaves it.
+        /// </summary>
+        private void Finalize()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if ((this.m_ConnectionPoint != null))
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; (i < count); i = (i + 1))
+                    {
+                        NorvoRa.__xnErrors_SinkHelper sinkHelper = ((NorvoRa.__xnErrors_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Finalize here is the provider's own cleanup above, not the .NET finalizer: it unadvises
+        /// every sink and releases the connection point.
         /// </summary>
         public void Dispose()
         {
@@ -194,6 +238,18 @@ namespace NorvoRa
     /// </summary>
     [ComVisible(false)]
     public delegate void __xnErrors_OnErrorEventHandler([In()] int ErrNumber, [In()][MarshalAs(UnmanagedType.BStr)] string ErrDescription, [In()][MarshalAs(UnmanagedType.BStr)] string ErrSource, [In()][MarshalAs(UnmanagedType.BStr)] string ErrHelpFile, [In()] int ErrHelpContext, [In()] int LastDllError);
+
+    /// <summary>
+    /// Event interface of __xnErrors; the runtime makes __xnErrors_EventProvider for it when a
+    /// handler is added.
+    /// </summary>
+    [ComEventInterface(typeof(NorvoRa.__xnErrors), typeof(NorvoRa.__xnErrors_EventProvider))]
+    [TypeLibType(((short)(16)))]
+    [ComVisible(false)]
+    public interface __xnErrors_Event
+    {
+        event NorvoRa.__xnErrors_OnErrorEventHandler OnError;
+    }
     
     [ComImport()]
     [Guid("B0178FC6-62A2-46D0-8677-8086A5351F99")]
@@ -220,6 +276,13 @@ namespace NorvoRa
         [DispId(0x6003001C)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void Finalize();
+    }
+
+    [ComImport()]
+    [Guid("B0178FC6-62A2-46D0-8677-8086A5351F99")]
+    [CoClass(typeof(NorvoRa.xnErrorsClass))]
+    public interface xnErrors : NorvoRa._xnErrors, NorvoRa.__xnErrors_Event
+    {
     }
     
     /// <summary>
@@ -253,6 +316,8 @@ namespace NorvoRa
         [DispId(0x6003001C)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Finalize();
+
+        public virtual extern event NorvoRa.__xnErrors_OnErrorEventHandler OnError;
     }
 
     /// <summary>

@@ -1,0 +1,20 @@
+namespace WelraVan
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Event interface of __xnDialogs; the runtime makes __xnDialogs_EventProvider for it when a
+    /// handler is added.
+    /// </summary>
+    [ComEventInterface(typeof(__xnDialogs), typeof(__xnDialogs_EventProvider)), TypeLibType((short) 16), ComVisible(false)]
+    public interface __xnDialogs_Event
+    {
+        event __xnDialogs_WMCommandEventHandler WMCommand;
+        event __xnDialogs_InitDialogEventHandler InitDialog;
+        event __xnDialogs_FileChangeEventHandler FileChange;
+        event __xnDialogs_FolderChangeEventHandler FolderChange;
+        event __xnDialogs_DialogOKEventHandler DialogOK;
+        event __xnDialogs_TypeChangeEventHandler TypeChange;
+        event __xnDialogs_DialogCloseEventHandler DialogClose;
+    }
+}
