@@ -526,6 +526,37 @@ namespace WelraVan
         }
 
         /// <summary>
+        /// Under the same lock as add and remove, unadvises every helper, then releases the
+        /// connection point and clears it and the list. No exception leaves it.
+        /// </summary>
+        ~__xnDialogs_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++)
+                    {
+                        __xnDialogs_SinkHelper helper = (__xnDialogs_SinkHelper) this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
         /// Runs the object finalizer by reflection and then suppresses the real finalizer so it
         /// does not run a second time.
         /// </summary>

@@ -114,6 +114,37 @@ namespace WelraVan
         }
 
         /// <summary>
+        /// Under the same lock as add and remove, unadvises every helper, then releases the
+        /// connection point and clears it and the list. No exception leaves it.
+        /// </summary>
+        ~__xnTimer_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < count; index++)
+                    {
+                        __xnTimer_SinkHelper helper = (__xnTimer_SinkHelper) this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
         /// Calls the finalizer through reflection, then suppresses the GC finalizer.
         /// </summary>
         public void Dispose()
