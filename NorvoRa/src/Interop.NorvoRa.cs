@@ -221,8 +221,8 @@ namespace NorvoRa
     /// description, source, help file, help context and last DLL error.
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(4240)))]
-    [InterfaceType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("6B3F75AB-E734-4A23-BF28-332F40106A6C")]
     public interface __xnErrors
     {
@@ -244,7 +244,7 @@ namespace NorvoRa
     /// handler is added.
     /// </summary>
     [ComEventInterface(typeof(NorvoRa.__xnErrors), typeof(NorvoRa.__xnErrors_EventProvider))]
-    [TypeLibType(((short)(16)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface __xnErrors_Event
     {
@@ -253,7 +253,7 @@ namespace NorvoRa
     
     [ComImport()]
     [Guid("B0178FC6-62A2-46D0-8677-8086A5351F99")]
-    [TypeLibType(((short)(4304)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _xnErrors
     {
         [DispId(0x60030010)]
@@ -291,7 +291,7 @@ namespace NorvoRa
     /// </summary>
     [ComSourceInterfaces("NorvoRa.__xnErrors\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("870F597B-A997-4652-98CF-B81266D0E99F")]
     [ComImport()]
     public class xnErrorsClass : NorvoRa._xnErrors, NorvoRa.xnErrors, NorvoRa.__xnErrors_Event
@@ -346,7 +346,7 @@ namespace NorvoRa
     }
 
     [ComImport()]
-    [TypeLibType(((short)(16)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [Guid("BC623D0E-C08D-41B2-9067-8463919AA62B")]
     public interface xnErrors___v0
     {

@@ -6,7 +6,7 @@ namespace WelraVan
     /// Event interface of __xnDialogs; the runtime makes __xnDialogs_EventProvider for it when a
     /// handler is added.
     /// </summary>
-    [ComEventInterface(typeof(__xnDialogs), typeof(__xnDialogs_EventProvider)), TypeLibType((short) 16), ComVisible(false)]
+    [ComEventInterface(typeof(__xnDialogs), typeof(__xnDialogs_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
     public interface __xnDialogs_Event
     {
         event __xnDialogs_WMCommandEventHandler WMCommand;

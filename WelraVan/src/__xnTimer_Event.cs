@@ -6,7 +6,7 @@ namespace WelraVan
     /// Event interface of __xnTimer; the runtime makes __xnTimer_EventProvider for it when a
     /// handler is added.
     /// </summary>
-    [ComEventInterface(typeof(__xnTimer), typeof(__xnTimer_EventProvider)), TypeLibType((short) 16), ComVisible(false)]
+    [ComEventInterface(typeof(__xnTimer), typeof(__xnTimer_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
     public interface __xnTimer_Event
     {
         event __xnTimer_OnTimerEventHandler OnTimer;
