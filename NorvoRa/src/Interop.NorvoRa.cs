@@ -46,32 +46,16 @@ namespace NorvoRa
 
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
-            tmp = null;
-            System.Guid tmp0;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint ppCP;
+            ppCP = null;
+            System.Guid riid;
             // This must be the IID of the event interface; FindConnectionPoint looks up the event
             // source by this value.
-            tmp0 = new System.Guid(new byte[] {
-                        171,
-                        117,
-                        63,
-                        107,
-                        52,
-                        231,
-                        35,
-                        74,
-                        191,
-                        40,
-                        51,
-                        47,
-                        64,
-                        16,
-                        106,
-                        108});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp0, out tmp);
+            riid = typeof(NorvoRa.__xnErrors).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
             // FindConnectionPoint returns its result through the out parameter, which is stored
             // here for Advise and Unadvise.
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPoint = ppCP;
             // Init replaces the helper list, so it is only called when the connection point is
             // null.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -32,12 +32,10 @@ namespace WelraVan
         private void Init()
         {
             IConnectionPoint ppCP = null;
-            Guid riid = new Guid(new byte[] { 
-                0x35, 0x22, 30, 0x1d, 0x67, 0xee, 0xbc, 0x45, 0x85, 0xc6, 0x2a, 0x2d, 0x2c, 150, 0xc4, 170
-             });
+            Guid riid = typeof(__xnDialogs).GUID;
             // If FindConnectionPoint returns no point, the following Advise call fails on null.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

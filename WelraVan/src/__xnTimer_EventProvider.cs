@@ -22,11 +22,9 @@ namespace WelraVan
         private void Init()
         {
             IConnectionPoint ppCP = null;
-            Guid riid = new Guid(new byte[] { 
-                0x99, 0xdb, 0x41, 0x93, 0x84, 0x92, 0x5e, 0x4c, 0x8d, 0x54, 100, 1, 0xdf, 200, 0x34, 0xd5
-             });
+            Guid riid = typeof(__xnTimer).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
