@@ -1,7 +1,6 @@
 namespace NorvoRa
 {
     using System;
-    using System.Threading;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     

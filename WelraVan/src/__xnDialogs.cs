@@ -3,7 +3,6 @@ namespace WelraVan
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Security.Permissions;
 
     /// <summary>
     /// Dispatch-only source interface; calls arrive by DispId, so the DispIds must not change even

@@ -1,7 +1,6 @@
 namespace WelraVan
 {
     using System.Runtime.InteropServices;
-    using System.Security.Permissions;
 
     /// <summary>
     /// Handler for dialog close; takes no arguments and is not exposed to COM.

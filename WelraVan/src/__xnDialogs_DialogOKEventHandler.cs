@@ -1,7 +1,6 @@
 namespace WelraVan
 {
     using System.Runtime.InteropServices;
-    using System.Security.Permissions;
 
     /// <summary>
     /// Handler for OK; a handler can veto by setting bCancel.

@@ -1,7 +1,6 @@
 namespace WelraVan
 {
     using System.Runtime.InteropServices;
-    using System.Security.Permissions;
 
     /// <summary>
     /// Handler for folder change; receives the dialog handle as an int.

@@ -1,7 +1,6 @@
 namespace WelraVan
 {
     using System.Runtime.InteropServices;
-    using System.Security.Permissions;
 
     /// <summary>
     /// Handler run when the dialog initializes; receives its handle as an int.

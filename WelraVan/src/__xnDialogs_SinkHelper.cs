@@ -1,9 +1,6 @@
 namespace WelraVan
 {
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
-    using System.Security.Permissions;
 
     /// <summary>
     /// Sink object handed to the connection point through Advise; each instance carries exactly one

@@ -1,7 +1,6 @@
 namespace WelraVan
 {
     using System.Runtime.InteropServices;
-    using System.Security.Permissions;
 
     /// <summary>
     /// Handler for WM_COMMAND; changes to wParam and lParam go back to the caller.

@@ -3,7 +3,6 @@ namespace WelraVan
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Security.Permissions;
 
     /// <summary>
     /// Dispatch source interface for timer ticks; its GUID is the one the timer provider passes to

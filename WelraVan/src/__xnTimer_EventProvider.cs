@@ -3,10 +3,8 @@ namespace WelraVan
     using System;
     using System.Collections;
     using System.Reflection;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
-    using System.Security.Permissions;
     using System.Threading;
 
     internal sealed partial class __xnTimer_EventProvider : __xnTimer_Event, IDisposable

@@ -1,9 +1,6 @@
 namespace WelraVan
 {
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.ComTypes;
-    using System.Security.Permissions;
 
     /// <summary>
     /// Timer sink; one instance per subscribed OnTimer delegate.
